@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 
 namespace eTetris
 {
@@ -17,6 +18,7 @@ namespace eTetris
 		private int[] mBrickList;
 		private int mNextBrick;
 		private int mActBrick;
+		public brick emptyBrick = new brick();
 		public bricks()
 		{
 			mBricks = new ArrayList();
@@ -187,6 +189,8 @@ namespace eTetris
 			mBricks.Add(br5);
 			mBricks.Add(br6);
 			mBricks.Add(br7);
+			// Not one of the seven shapes: one grid with no cell set, for painting before any game.
+			emptyBrick.AddField(new bool[4,4]);
 			// Deals a first shuffled order, so GetNextBrick can be called right away.
 			NewRandBrick();
 		}
@@ -194,6 +198,14 @@ namespace eTetris
 		public int NumberOfBricks
 		{
 			get{return mBricks.Count;}
+		}
+
+		/// <summary>
+		/// The seven shapes in their order, the same objects the game draws.
+		/// </summary>
+		public List<brick> BrickLst
+		{
+			get{return new List<brick>((brick[])mBricks.ToArray(typeof(brick)));}
 		}
 
 		public brick GetBrick(int index)

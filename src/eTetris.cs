@@ -268,7 +268,7 @@ namespace eTetris
 		private void NewBrick()
 		{
 			this.mBricks.NewRandBrick();
-			this.mActBrick = this.mBricks.GetAckBrick();
+			this.mActBrick = this.mBricks.GetActBrick();
 			// New bricks always start at column 4 of the top row.
 			this.mActX = 4;
 			this.mActY = 0;
