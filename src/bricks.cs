@@ -191,8 +191,8 @@ namespace eTetris
 			mBricks.Add(br7);
 			// Not one of the seven shapes: one grid with no cell set, for painting before any game.
 			emptyBrick.AddField(new bool[4,4]);
-			// Deals a first shuffled order, so GetNextBrick can be called right away.
-			NewRandBrick();
+			// Deals a first shuffled order and takes its first shape, so the first preview is random.
+			NewRandBrickAndGetNext();
 		}
 
 		public int NumberOfBricks

@@ -187,7 +187,7 @@ namespace eTetris
 		private void pictureBox_nextbrick_Paint(object sender, PaintEventArgs e)
 		{
 			// The preview draws the upcoming brick on a 4 × 4 grid, using the brick's colour.
-			brick actBrick = this.mBricks.GetNextBrick();
+			brick actBrick = this.mBricks.GetActBrick();
 			bool[,] act = actBrick.ActField();
 			Graphics g = e.Graphics;
 
@@ -267,8 +267,9 @@ namespace eTetris
 
 		private void NewBrick()
 		{
-			this.mBricks.NewRandBrick();
+			// Takes the brick the preview showed, then deals the next one for the preview.
 			this.mActBrick = this.mBricks.GetActBrick();
+			this.mBricks.NewRandBrickAndGetNext();
 			// New bricks always start at column 4 of the top row.
 			this.mActX = 4;
 			this.mActY = 0;

@@ -104,6 +104,26 @@ namespace eTetris
 		}
 
 		[Fact]
+		public void PreviewShowsTheNextBrickInItsColourThroughRepaintsAndItSpawnsNext()
+		{
+			eTetris game = Start();
+			Click(game, "menuItem_new");
+			brick next = Get<bricks>(game, "mBricks").GetActBrick();
+			PictureBox preview = Get<PictureBox>(game, "pictureBox_nextbrick");
+			for (int i = 0; i < 10; i++)
+				preview.Refresh();
+			Assert.Same(next, Get<bricks>(game, "mBricks").GetActBrick());
+			Bitmap shown = new Bitmap(preview.Width, preview.Height);
+			preview.DrawToBitmap(shown, new Rectangle(0, 0, preview.Width, preview.Height));
+			bool[,] cells = next.ActField();
+			for (int x = 0; x < 4; x++)
+				for (int y = 0; y < 4; y++)
+					Assert.Equal(cells[x, y] ? next.BrickColor.ToArgb() : Color.White.ToArgb(), shown.GetPixel(x * preview.Width / 4 + 8, y * preview.Height / 4 + 8).ToArgb());
+			DropBrick(game);
+			Assert.Same(next, Get<brick>(game, "mActBrick"));
+		}
+
+		[Fact]
 		public void QuitClosesTheGameAndWritesTheTable()
 		{
 			eTetris game = Start();
