@@ -45,13 +45,14 @@ namespace eTetris
 
 			InitPlayField();
 			// Drops random shapes until any cell in row 20 - nrRows is set. yOff cycles downward
-			// from 17 and resets to 18. For example, nrRows 3 alternates between 17 and 18.
+			// from 17 to 18 - nrRows and resets to 18. A shape's cells start at its grid row 1 or
+			// 2, so it can reach row 20 - nrRows and sticks out one row above it at most.
 			// Placements that do not rest on anything leave the board unchanged.
 			while (!RowsFull(nrRows))
 			{
 				xOff = rnd.Next() % mHBlocks;
 				yOff--;
-				if(yOff < (mVBlocks - nrRows))
+				if(yOff < (mVBlocks - nrRows - 2))
 					yOff = 18;
 				brk.NewRandBrick();
 				SetBrick(brk.GetNextBrick(),xOff,yOff);
