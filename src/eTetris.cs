@@ -260,8 +260,9 @@ namespace eTetris
 				// handled meanwhile.
 				Thread.Sleep(mPlayTimings[mActLevel - 1]);
 				this.mPlayField.DeleteFullRows();
+				// No Update here: NewBrick, which comes next, repaints. A paint now would set the
+				// landed brick again where its rows were removed.
 				this.pictureBox_playfield.Invalidate();
-				this.pictureBox_playfield.Update();
 			}
 		}
 

@@ -124,6 +124,195 @@ namespace eTetris
 		}
 
 		[Fact]
+		public void FullRowsAreRemovedAndScoredAndTheLevelRisesEvery7000PointsUpToTen()
+		{
+			eTetris game = Start();
+			Click(game, "menuItem_new");
+			Click(game, "menuItem_9");
+			brick bar = Get<bricks>(game, "mBricks").GetBrick(0);
+			bar.ActFieldNr = 1;
+			for (int x = 0; x < 10; x++)
+				if (x != 6)
+					Field(game)[x, 19] = Color.Red;
+			Set(game, "mActBrick", bar);
+			DropBrick(game);
+			Assert.Equal("540", Get<Label>(game, "label_score").Text);
+			Assert.Equal(3, SetCells(game));
+			Assert.Equal(bar.BrickColor, Field(game)[6, 17]);
+			Assert.Equal(playField.notSetColor, Field(game)[6, 16]);
+
+			Get<playField>(game, "mPlayField").InitPlayField();
+			for (int x = 0; x < 10; x++)
+				for (int y = 16; y < 20; y++)
+					if (x != 6)
+						Field(game)[x, y] = Color.Red;
+			Set(game, "mActBrick", bar);
+			Set(game, "mActX", 4);
+			Set(game, "mActY", 0);
+			DropBrick(game);
+			Assert.Equal("3580", Get<Label>(game, "label_score").Text);
+			Assert.Equal(0, SetCells(game));
+			Assert.Equal("9", Get<Label>(game, "label_level").Text);
+
+			Set(game, "mActScore", 62990);
+			DropBrick(game);
+			Assert.Equal("10", Get<Label>(game, "label_level").Text);
+			Assert.Equal(300, Get<Timer>(game, "timer1").Interval);
+			Set(game, "mActScore", 90000);
+			DropBrick(game);
+			Assert.Equal("10", Get<Label>(game, "label_level").Text);
+		}
+
+		[Fact]
+		public void GameOverAsksTheNameAddsTheScoreAndOffersANewGame()
+		{
+			eTetris game = Start();
+			foreach (string answer in new string[] { "button_no", "button_yes" })
+			{
+				int score = answer == "button_no" ? 1000 : 2000;
+				Click(game, "menuItem_new");
+				Set(game, "mActScore", score);
+				for (int x = 4; x < 8; x++)
+					for (int y = 0; y < 5; y++)
+						Field(game)[x, y] = Color.Red;
+				string asked = null;
+				Answer("inputBoxForm", delegate(Form f)
+				{
+					asked = Get<TextBox>(f, "textBox1").Text;
+					Get<TextBox>(f, "textBox1").Text = answer;
+					Click(f, "button_ok");
+				});
+				Answer("messageBoxForm", delegate(Form f) { Click(f, answer); });
+				Click(game, "button_down");
+				Assert.Equal("max muster", asked);
+				Assert.Equal(answer, Get<highscore>(game, "mHighscore").Users[0]);
+				Assert.Equal(score, Get<highscore>(game, "mHighscore").Scores[0]);
+				Assert.Equal(answer == "button_yes", Get<Timer>(game, "timer1").Enabled);
+				Assert.Equal(answer == "button_yes", Get<MenuItem>(game, "menuItem_pause").Enabled);
+			}
+			Assert.Equal("0", Get<Label>(game, "label_score").Text);
+			Assert.Equal(0, SetCells(game));
+			Assert.Equal("button_no", Get<highscore>(game, "mHighscore").Users[1]);
+		}
+
+		[Fact]
+		public void PauseStopsTheGameAndResumeOrAnyMoveStartsIt()
+		{
+			eTetris game = Start();
+			Click(game, "menuItem_new");
+			Click(game, "menuItem_pause");
+			Assert.False(Get<Timer>(game, "timer1").Enabled);
+			Assert.Equal("Resume", Get<MenuItem>(game, "menuItem_pause").Text);
+			Click(game, "menuItem_pause");
+			Assert.True(Get<Timer>(game, "timer1").Enabled);
+			Assert.Equal("Pause", Get<MenuItem>(game, "menuItem_pause").Text);
+			Click(game, "menuItem_pause");
+			Click(game, "button_down");
+			Assert.True(Get<Timer>(game, "timer1").Enabled);
+			Assert.Equal("Pause", Get<MenuItem>(game, "menuItem_pause").Text);
+			Assert.Equal(1, Get<int>(game, "mActY"));
+		}
+
+		[Fact]
+		public void LevelMenuSetsTheLevelItsSpeedAndTheCheckMark()
+		{
+			eTetris game = Start();
+			Click(game, "menuItem_7");
+			Assert.Equal("7", Get<Label>(game, "label_level").Text);
+			Assert.Equal(600, Get<Timer>(game, "timer1").Interval);
+			Assert.True(Get<MenuItem>(game, "menuItem_7").Checked);
+			Assert.False(Get<MenuItem>(game, "menuItem_1").Checked);
+		}
+
+		[Fact]
+		public void FillDuringAGameRebuildsTheFieldUpToTheRowsAsked()
+		{
+			eTetris game = Start();
+			bool asked = false;
+			Answer("inputBoxForm", delegate(Form f)
+			{
+				asked = true;
+				Get<TextBox>(f, "textBox1").Text = "5";
+				Click(f, "button_ok");
+			});
+			Click(game, "menuItem_fill");
+			Assert.False(asked);
+			Click(game, "menuItem_new");
+			Click(game, "menuItem_fill");
+			Assert.True(asked);
+			Color[,] field = Field(game);
+			Assert.Contains(true, new bool[] { field[0, 15] != playField.notSetColor, field[1, 15] != playField.notSetColor, field[2, 15] != playField.notSetColor, field[3, 15] != playField.notSetColor, field[4, 15] != playField.notSetColor, field[5, 15] != playField.notSetColor, field[6, 15] != playField.notSetColor, field[7, 15] != playField.notSetColor, field[8, 15] != playField.notSetColor, field[9, 15] != playField.notSetColor });
+			for (int x = 0; x < 10; x++)
+				for (int y = 0; y < 14; y++)
+					Assert.Equal(playField.notSetColor, field[x, y]);
+		}
+
+		[Fact]
+		public void ScoreShowsTheTenBestNamesAndScores()
+		{
+			eTetris game = Start();
+			Get<highscore>(game, "mHighscore").AddScore(500, "ann");
+			string shown = null;
+			Answer("messageBoxForm", delegate(Form f) { shown = Get<Label>(f, "label_text").Text; Click(f, "button_ok"); });
+			Click(game, "menuItem_highscore");
+			Assert.StartsWith("1. ann\t- 500\n2. -\t- 0\n", shown);
+			Assert.EndsWith("10. -\t- 0\n", shown);
+		}
+
+		[Fact]
+		public void HighScoresAreWrittenOnCloseAndReadAtTheNextStart()
+		{
+			eTetris game = Start();
+			Get<highscore>(game, "mHighscore").AddScore(700, "bob");
+			game.Close();
+			game = Start();
+			Assert.Equal("bob", Get<highscore>(game, "mHighscore").Users[0]);
+			Assert.Equal(700, Get<highscore>(game, "mHighscore").Scores[0]);
+			Assert.Equal("-", Get<highscore>(game, "mHighscore").Users[1]);
+		}
+
+		[Fact]
+		public void ColorsDialogChangesTheColourTheGamePaintsABrickIn()
+		{
+			eTetris game = Start();
+			Click(game, "menuItem_new");
+			Answer("colorBoxForm", delegate(Form f)
+			{
+				Get<TextBox>(f, "textBox_colorR1").Text = "10";
+				Get<TextBox>(f, "textBox_colorG1").Text = "20";
+				Get<TextBox>(f, "textBox_colorB1").Text = "30";
+				Click(f, "button_ok");
+			});
+			Click(game, "menuItem1");
+			brick bar = Get<bricks>(game, "mBricks").GetBrick(0);
+			Assert.Equal(Color.FromArgb(10, 20, 30), bar.BrickColor);
+			Assert.Equal(Color.Navy, Get<bricks>(game, "mBricks").GetBrick(1).BrickColor);
+			bar.ActFieldNr = 0;
+			Set(game, "mActBrick", bar);
+			DropBrick(game);
+			Assert.Equal(Color.FromArgb(10, 20, 30), Field(game)[4, 19]);
+		}
+
+		[Fact]
+		public void AboutShowsTheScoringRules()
+		{
+			eTetris game = Start();
+			string shown = null;
+			bool yesNo = true;
+			Answer("messageBoxForm", delegate(Form f)
+			{
+				shown = Get<Label>(f, "label_text").Text;
+				yesNo = Get<Button>(f, "button_yes").Visible;
+				Click(f, "button_ok");
+			});
+			Click(game, "menuItem_about");
+			Assert.Contains("stone\t...\t10 pts", shown);
+			Assert.Contains("4row\t...\t3000 pts", shown);
+			Assert.Contains("next every 7000 pts", shown);
+			Assert.False(yesNo);
+		}
+
+		[Fact]
 		public void QuitClosesTheGameAndWritesTheTable()
 		{
 			eTetris game = Start();
@@ -132,6 +321,18 @@ namespace eTetris
 			string[] lines = File.ReadAllLines(Path.Combine(dir, "hs.dat"));
 			Assert.Equal(10, lines.Length);
 			Assert.All(lines, delegate(string line) { Assert.Equal("-~0", line); });
+		}
+
+		[Fact]
+		public void ResizingScalesTheFieldAndKeepsTheClientAreaAtLeast240By320()
+		{
+			eTetris game = Start();
+			game.ClientSize = new Size(100, 100);
+			Assert.True(game.ClientSize.Width >= 240 && game.ClientSize.Height >= 320, game.ClientSize.ToString());
+			game.ClientSize = new Size(400, 600);
+			PictureBox field = Get<PictureBox>(game, "pictureBox_playfield");
+			Assert.True(field.Width > 300 && field.Height > 500, field.Size.ToString());
+			Assert.Equal(field.Size, Get<Bitmap>(game, "mDoubleBuffer").Size);
 		}
 	}
 }
