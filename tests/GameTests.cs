@@ -240,11 +240,10 @@ namespace eTetris
 			Click(game, "menuItem_new");
 			Click(game, "menuItem_fill");
 			Assert.True(asked);
-			Color[,] field = Field(game);
-			Assert.Contains(true, new bool[] { field[0, 15] != playField.notSetColor, field[1, 15] != playField.notSetColor, field[2, 15] != playField.notSetColor, field[3, 15] != playField.notSetColor, field[4, 15] != playField.notSetColor, field[5, 15] != playField.notSetColor, field[6, 15] != playField.notSetColor, field[7, 15] != playField.notSetColor, field[8, 15] != playField.notSetColor, field[9, 15] != playField.notSetColor });
-			for (int x = 0; x < 10; x++)
-				for (int y = 0; y < 14; y++)
-					Assert.Equal(playField.notSetColor, field[x, y]);
+			playField pf = Get<playField>(game, "mPlayField");
+			Assert.True(PlayFieldTests.RowSet(pf, 15));
+			for (int y = 0; y < 14; y++)
+				Assert.False(PlayFieldTests.RowSet(pf, y));
 		}
 
 		[Fact]
