@@ -528,7 +528,7 @@ namespace eTetris
 			// 
 			this.button_ok.Location = new System.Drawing.Point(84, 225);
 			this.button_ok.Name = "button_ok";
-			this.button_ok.Size = new System.Drawing.Size(72, 20);
+			this.button_ok.Size = new System.Drawing.Size(72, 22);
 			this.button_ok.TabIndex = 2;
 			this.button_ok.Text = "OK";
 			this.button_ok.Click += new System.EventHandler(this.button_ok_Click);
@@ -817,7 +817,7 @@ namespace eTetris
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
 			this.AutoScroll = true;
 			this.BackColor = System.Drawing.Color.Silver;
-			this.ClientSize = new System.Drawing.Size(238, 258);
+			this.ClientSize = new System.Drawing.Size(238, 278);
 			this.ControlBox = false;
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.textBox_colorB7);

@@ -59,7 +59,7 @@ namespace eTetris
 			// 
 			this.button_ok.Location = new System.Drawing.Point(69, 56);
 			this.button_ok.Name = "button_ok";
-			this.button_ok.Size = new System.Drawing.Size(72, 20);
+			this.button_ok.Size = new System.Drawing.Size(72, 22);
 			this.button_ok.TabIndex = 2;
 			this.button_ok.Text = "OK";
 			this.button_ok.Click += new System.EventHandler(this.button_ok_Click);
@@ -70,7 +70,7 @@ namespace eTetris
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
 			this.AutoScroll = true;
 			this.BackColor = System.Drawing.Color.Silver;
-			this.ClientSize = new System.Drawing.Size(223, 85);
+			this.ClientSize = new System.Drawing.Size(223, 105);
 			this.ControlBox = false;
 			this.Controls.Add(this.button_ok);
 			this.Controls.Add(this.label_text);

@@ -119,7 +119,7 @@ namespace eTetris
 			// 
 			this.button_ok.Location = new System.Drawing.Point(69, 218);
 			this.button_ok.Name = "button_ok";
-			this.button_ok.Size = new System.Drawing.Size(72, 20);
+			this.button_ok.Size = new System.Drawing.Size(72, 22);
 			this.button_ok.TabIndex = 3;
 			this.button_ok.Text = "OK";
 			this.button_ok.Click += new System.EventHandler(this.button_ok_Click_1);
@@ -136,7 +136,7 @@ namespace eTetris
 			// 
 			this.button_yes.Location = new System.Drawing.Point(29, 218);
 			this.button_yes.Name = "button_yes";
-			this.button_yes.Size = new System.Drawing.Size(72, 20);
+			this.button_yes.Size = new System.Drawing.Size(72, 22);
 			this.button_yes.TabIndex = 5;
 			this.button_yes.Text = "Yes";
 			this.button_yes.Click += new System.EventHandler(this.button_yes_Click);
@@ -145,7 +145,7 @@ namespace eTetris
 			// 
 			this.button_no.Location = new System.Drawing.Point(107, 218);
 			this.button_no.Name = "button_no";
-			this.button_no.Size = new System.Drawing.Size(72, 20);
+			this.button_no.Size = new System.Drawing.Size(72, 22);
 			this.button_no.TabIndex = 6;
 			this.button_no.Text = "No";
 			this.button_no.Click += new System.EventHandler(this.button_no_Click);
