@@ -129,8 +129,8 @@ namespace eTetris
 			bool[,] field14 = new bool[,]  {
 				{false,false,false,false},
 				{false,false,true,false},
-				{false,false,true,false},
-				{false,false,true,true}
+				{false,false,true,true},
+				{false,false,true,false}
 			} ;
 			brick br5 = new brick();
 			br5.AddField(field11);
@@ -148,8 +148,8 @@ namespace eTetris
 			bool[,] field16 = new bool[,]  {
 				{false,false,false,false},
 				{false,false,false,false},
-				{true,false,true,true},
-				{false,false,true,false}
+				{false,true,true,true},
+				{false,true,false,false}
 			} ;
 			bool[,] field17 = new bool[,]  {
 				{false,true,true,false},
@@ -160,7 +160,7 @@ namespace eTetris
 			bool[,] field18 = new bool[,]  {
 				{false,false,false,false},
 				{false,false,true,false},
-				{false,false,true,true},
+				{true,true,true,false},
 				{false,false,false,false}
 			} ;
 			brick br6 = new brick();

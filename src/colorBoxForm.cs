@@ -76,8 +76,7 @@ namespace eTetris
 			ref System.Drawing.Color defColor6,
 			ref System.Drawing.Color defColor7) {
 
-			// The form is disposed only by the framework's own handling, so the panels stay
-			// readable after ShowDialog returns.
+			// The form is disposed after its panels are read back.
 			colorBoxForm cform = new colorBoxForm();
 			cform.Text = title;
 			// Setting each Text fires that box's TextChanged handler, which mixes the new channel
@@ -131,6 +130,7 @@ namespace eTetris
 			defColor5 = cform.panel5.BackColor;
 			defColor6 = cform.panel6.BackColor;
 			defColor7 = cform.panel7.BackColor;
+			cform.Dispose();
 		}
 
 

@@ -138,6 +138,10 @@ namespace eTetris
 
 			// The play field docks to fill the form, so the back buffer is rebuilt at its new
 			// size.
+			if (this.mDoubleBuffer != null)
+			{
+				this.mDoubleBuffer.Dispose();
+			}
 			this.mDoubleBuffer = new Bitmap(this.pictureBox_playfield.Width, this.pictureBox_playfield.Height);
 			this.pictureBox_playfield.Invalidate();
 		}
@@ -166,6 +170,7 @@ namespace eTetris
 				{
 					SolidBrush brick = new SolidBrush(act[x ,y]);
 					g.FillRectangle(brick, new System.Drawing.Rectangle((int)(x * width), (int)(y * height), (int)width, (int)height));
+					brick.Dispose();
 				}
 			}
 
@@ -182,6 +187,7 @@ namespace eTetris
 			// Everything is drawn into the back buffer first and copied in one step, which avoids
 			// flicker.
 			e.Graphics.DrawImage(mDoubleBuffer, 0, 0);
+			g.Dispose();
 		}
 
 		private void pictureBox_nextbrick_Paint(object sender, PaintEventArgs e)
@@ -202,6 +208,7 @@ namespace eTetris
 					{
 						SolidBrush brick = new SolidBrush(actBrick.BrickColor);
 						g.FillRectangle(brick, new System.Drawing.Rectangle((int)(x * width), (int)(y * height), (int)width, (int)height));
+						brick.Dispose();
 					}
 				}
 			}

@@ -93,7 +93,7 @@ namespace eTetris
 			StreamWriter sw = new StreamWriter(str);
 			for(int i = 0;i < mMaxScores;i++)
 			{
-				// A user name containing '~' would be split wrongly when loaded.
+				// The score follows the last '~', so a user name may hold '~' itself.
 				sw.WriteLine("{0}~{1}",mUsers[i],mScores[i]);
 			} 
 			sw.Close();
@@ -108,16 +108,23 @@ namespace eTetris
 				Stream str = File.Open(mActPath + file, FileMode.Open);
 				StreamReader sr = new StreamReader(str);
 				string[] tmpStr;
-				// Exactly ten lines are read. A shorter file or a non-numeric score throws.
-				for(int i = 0;i < mMaxScores;i++)
+				// Exactly ten lines are read. A shorter file or a non-numeric score throws, after the
+				// file is closed.
+				try
 				{
-					string s = sr.ReadLine();
-					tmpStr = s.Split('~');
-					mUsers[i] = tmpStr[0];
-					mScores[i] = Convert.ToInt32(tmpStr[1]);
+					for(int i = 0;i < mMaxScores;i++)
+					{
+						string s = sr.ReadLine();
+						tmpStr = s.Split('~');
+						mUsers[i] = s.Substring(0, s.LastIndexOf('~'));
+						mScores[i] = Convert.ToInt32(tmpStr[tmpStr.Length - 1]);
+					}
 				}
-				sr.Close();
-				str.Close();
+				finally
+				{
+					sr.Close();
+					str.Close();
+				}
 			}
 		}
 	}

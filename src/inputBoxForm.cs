@@ -104,7 +104,9 @@ namespace eTetris
 			msgbox.Text = title;
 			msgbox.textBox1.Text = defaultResponse;
 			msgbox.ShowDialog();
-			return msgbox.textBox1.Text;
+			string text = msgbox.textBox1.Text;
+			msgbox.Dispose();
+			return text;
 		}
 
 		//Show an input box and return the entered number, 0 if it is
@@ -119,10 +121,12 @@ namespace eTetris
 			msgbox.mMinInt = min;
 			msgbox.mInputType = eInput.iInteger;
 			msgbox.ShowDialog();
+			string text = msgbox.textBox1.Text;
+			msgbox.Dispose();
 			// The text is checked again after closing. 0 stands for invalid input, so it cannot be
 			// told apart from a real 0 inside [min, max].
-			if(msgbox.CanStringConvertToInt(msgbox.textBox1.Text))
-				return Convert.ToInt32(msgbox.textBox1.Text);
+			if(msgbox.CanStringConvertToInt(text))
+				return Convert.ToInt32(text);
 			else
 				return 0;
 		}

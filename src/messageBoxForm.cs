@@ -51,7 +51,9 @@ namespace eTetris
 			msgbox.Text = title;
 			//size button locations
 
-			float sz = msgbox.CreateGraphics().MeasureString("Test", msgbox.label_text.Font).Height;
+			System.Drawing.Graphics gr = msgbox.CreateGraphics();
+			float sz = gr.MeasureString("Test", msgbox.label_text.Font).Height;
+			gr.Dispose();
 			// The label gets one measured line height per '\n' in the prompt. Lines that wrap
 			// without a newline are not counted, so their text can be cut off.
 			msgbox.label_text.Height = (int)(prompt.Split('\n').Length *  sz);
@@ -83,6 +85,7 @@ namespace eTetris
 			msgbox.ShowDialog();
 			// Only the buttons close the dialog, since ControlBox is off. If result was never set,
 			// it keeps its default, DialogResult.None.
+			msgbox.Dispose();
 			return msgbox.result;
 		}
 

@@ -31,6 +31,7 @@ namespace eTetris
 			msgbox.timer_exit.Enabled = false; 
 			msgbox.mActPath = imgPath;
 			msgbox.ShowDialog();
+			msgbox.Dispose();
 		}
 
 		/// <summary>
@@ -117,6 +118,9 @@ namespace eTetris
 			int bx = Size.Width - mFadeInOut * (Size.Width - wd) / 100;
 			gr2.DrawImage(notgGray, bx, 0);
 			e.Graphics.DrawImage(actBack,0,0);
+			gr2.Dispose();
+			notgGray.Dispose();
+			actBack.Dispose();
 		}
 	
 		/// <summary>

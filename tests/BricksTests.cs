@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using Xunit;
 
 namespace eTetris
@@ -35,6 +37,37 @@ namespace eTetris
 			Assert.Same(l.Fields[0], l.NextField());
 			Assert.Equal(0, l.NextOrientation());
 			Assert.Same(l.Fields[0], l.ActField());
+		}
+
+		static HashSet<Point> Cells(bool[,] field, bool turn)
+		{
+			HashSet<Point> cells = new HashSet<Point>();
+			for (int x = 0; x < 4; x++)
+				for (int y = 0; y < 4; y++)
+					if (field[x, y])
+						cells.Add(turn ? new Point(y, 3 - x) : new Point(x, y));
+			int left = 4, top = 4;
+			foreach (Point p in cells)
+			{
+				left = Math.Min(left, p.X);
+				top = Math.Min(top, p.Y);
+			}
+			HashSet<Point> moved = new HashSet<Point>();
+			foreach (Point p in cells)
+				moved.Add(new Point(p.X - left, p.Y - top));
+			return moved;
+		}
+
+		[Fact]
+		public void EachOrientationIsTheLastOneTurnedAQuarterToTheLeft()
+		{
+			foreach (brick shape in new bricks().BrickLst)
+				for (int i = 0; i < shape.Fields.Count; i++)
+				{
+					HashSet<Point> turned = Cells(shape.Fields[i], true);
+					Assert.Equal(4, turned.Count);
+					Assert.True(turned.SetEquals(Cells(shape.Fields[(i + 1) % shape.Fields.Count], false)), shape.BrickColor.Name + " " + i);
+				}
 		}
 	}
 }

@@ -262,10 +262,10 @@ namespace eTetris
 		public void HighScoresAreWrittenOnCloseAndReadAtTheNextStart()
 		{
 			eTetris game = Start();
-			Get<highscore>(game, "mHighscore").AddScore(700, "bob");
+			Get<highscore>(game, "mHighscore").AddScore(700, "bob~1");
 			game.Close();
 			game = Start();
-			Assert.Equal("bob", Get<highscore>(game, "mHighscore").Users[0]);
+			Assert.Equal("bob~1", Get<highscore>(game, "mHighscore").Users[0]);
 			Assert.Equal(700, Get<highscore>(game, "mHighscore").Scores[0]);
 			Assert.Equal("-", Get<highscore>(game, "mHighscore").Users[1]);
 		}
@@ -328,7 +328,9 @@ namespace eTetris
 			eTetris game = Start();
 			game.ClientSize = new Size(100, 100);
 			Assert.True(game.ClientSize.Width >= 240 && game.ClientSize.Height >= 320, game.ClientSize.ToString());
+			Bitmap old = Get<Bitmap>(game, "mDoubleBuffer");
 			game.ClientSize = new Size(400, 600);
+			Assert.Throws<ArgumentException>(delegate { return old.Width; });
 			PictureBox field = Get<PictureBox>(game, "pictureBox_playfield");
 			Assert.True(field.Width > 300 && field.Height > 500, field.Size.ToString());
 			Assert.Equal(field.Size, Get<Bitmap>(game, "mDoubleBuffer").Size);
