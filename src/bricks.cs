@@ -250,12 +250,11 @@ namespace eTetris
 			mBrickList = new int[nrBricks];
 			int[] nrOfNr = new int[nrBricks];
 			int newNr;
-			Random r = mRandom;
 
 			for(int i = 0;i < nrBricks;i++)
 			{
 				do
-					{ newNr = r.Next() % nrBricks;} while(nrOfNr[newNr] > 0);
+					{ newNr = mRandom.Next() % nrBricks;} while(nrOfNr[newNr] > 0);
 				nrOfNr[newNr] ++;
 				mBrickList[i] = newNr;
 			}
