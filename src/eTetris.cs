@@ -157,16 +157,16 @@ namespace eTetris
 			Graphics g = Graphics.FromImage(mDoubleBuffer);
 			g.Clear(playField.notSetColor);
 
-			// SetBrick returns the 10 × 20 colour grid with the active brick merged in.
+			// SetBrick returns the colour grid with the active brick merged in.
 			Color[,] act = this.mPlayField.SetBrick(this.mActBrick, this.mActX, this.mActY);
 
 			// Cell size comes from the control size. For example, 160 px / 10 = 16 px per column.
-			float width = this.pictureBox_playfield.Width / 10.0f;
-			float height = this.pictureBox_playfield.Height / 20.0f;
+			float width = this.pictureBox_playfield.Width / (float)playField.mHBlocks;
+			float height = this.pictureBox_playfield.Height / (float)playField.mVBlocks;
 
-			for (int x = 0; x < 10; x++)
+			for (int x = 0; x < playField.mHBlocks; x++)
 			{
-				for (int y = 0; y < 20; y++)
+				for (int y = 0; y < playField.mVBlocks; y++)
 				{
 					SolidBrush brick = new SolidBrush(act[x ,y]);
 					g.FillRectangle(brick, new System.Drawing.Rectangle((int)(x * width), (int)(y * height), (int)width, (int)height));
@@ -174,12 +174,12 @@ namespace eTetris
 				}
 			}
 
-			for (int w = 0; w < 10; w++)
+			for (int w = 0; w < playField.mHBlocks; w++)
 			{
 				g.DrawLine(mLinePen, (int)(w * width), 0, (int)(w * width), this.pictureBox_playfield.Height);
 			}
 
-			for (int h = 0; h < 20; h++)
+			for (int h = 0; h < playField.mVBlocks; h++)
 			{
 				g.DrawLine(mLinePen, 0, (int)(h * height), this.pictureBox_playfield.Width, (int)(h * height));
 			}
@@ -539,8 +539,7 @@ namespace eTetris
 			int[] scores = mHighscore.Scores;
 			String[] users = mHighscore.Users;
 
-			// Expects the high-score table to hold exactly 10 entries.
-			for (int i = 0; i < 10; i++)
+			for (int i = 0; i < highscore.mMaxScores; i++)
 			{
 				msg += (i + 1).ToString() + ". " + users[i] + "\t- " + scores[i] + "\n";
 			}
