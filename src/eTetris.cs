@@ -168,9 +168,9 @@ namespace eTetris
 			{
 				for (int y = 0; y < playField.mVBlocks; y++)
 				{
-					SolidBrush brick = new SolidBrush(act[x ,y]);
-					g.FillRectangle(brick, new System.Drawing.Rectangle((int)(x * width), (int)(y * height), (int)width, (int)height));
-					brick.Dispose();
+					SolidBrush brush = new SolidBrush(act[x ,y]);
+					g.FillRectangle(brush, new System.Drawing.Rectangle((int)(x * width), (int)(y * height), (int)width, (int)height));
+					brush.Dispose();
 				}
 			}
 
@@ -206,9 +206,9 @@ namespace eTetris
 				{
 					if (act[x ,y])
 					{
-						SolidBrush brick = new SolidBrush(actBrick.BrickColor);
-						g.FillRectangle(brick, new System.Drawing.Rectangle((int)(x * width), (int)(y * height), (int)width, (int)height));
-						brick.Dispose();
+						SolidBrush brush = new SolidBrush(actBrick.BrickColor);
+						g.FillRectangle(brush, new System.Drawing.Rectangle((int)(x * width), (int)(y * height), (int)width, (int)height));
+						brush.Dispose();
 					}
 				}
 			}
