@@ -54,7 +54,7 @@ namespace eTetris
 		private System.Windows.Forms.MenuItem menuItem_new;
 		private System.Windows.Forms.MenuItem menuItem_pause;
 		private System.Windows.Forms.MenuItem menuItem_quit;
-		private System.Windows.Forms.MenuItem menuItem5;
+		private System.Windows.Forms.MenuItem menuItem_level;
 		private System.Windows.Forms.MenuItem menuItem_1;
 		private System.Windows.Forms.MenuItem menuItem_2;
 		private System.Windows.Forms.MenuItem menuItem_3;
@@ -81,7 +81,7 @@ namespace eTetris
 		private System.Windows.Forms.Button button_right;
 		private System.Windows.Forms.Button button_left;
 		private System.Windows.Forms.Timer timer1;
-		private System.Windows.Forms.MenuItem menuItem1;
+		private System.Windows.Forms.MenuItem menuItem_colors;
 
 		public eTetris()
 		{
@@ -547,7 +547,7 @@ namespace eTetris
 			messageBoxForm.Show(msg, "Highscore", MessageBoxButtons.OK);
 		}
 
-		private void menuItem1_Click(object sender, System.EventArgs e)
+		private void menuItem_colors_Click(object sender, System.EventArgs e)
 		{
 			List<brick> lst = mBricks.BrickLst;
 
@@ -626,7 +626,7 @@ namespace eTetris
 			this.menuItem_new = new System.Windows.Forms.MenuItem();
 			this.menuItem_pause = new System.Windows.Forms.MenuItem();
 			this.menuItem_quit = new System.Windows.Forms.MenuItem();
-			this.menuItem5 = new System.Windows.Forms.MenuItem();
+			this.menuItem_level = new System.Windows.Forms.MenuItem();
 			this.menuItem_1 = new System.Windows.Forms.MenuItem();
 			this.menuItem_2 = new System.Windows.Forms.MenuItem();
 			this.menuItem_3 = new System.Windows.Forms.MenuItem();
@@ -652,7 +652,7 @@ namespace eTetris
 			this.button_right = new System.Windows.Forms.Button();
 			this.button_left = new System.Windows.Forms.Button();
 			this.timer1 = new System.Windows.Forms.Timer();
-			this.menuItem1 = new System.Windows.Forms.MenuItem();
+			this.menuItem_colors = new System.Windows.Forms.MenuItem();
 			this.pictureBox_nextbrick = new System.Windows.Forms.PictureBox();
 			this.panel1.SuspendLayout();
 			this.panel2.SuspendLayout();
@@ -661,10 +661,10 @@ namespace eTetris
 			// mainMenu1
 			// 
 			this.mainMenu1.MenuItems.Add(this.menuItem_game);
-			this.mainMenu1.MenuItems.Add(this.menuItem5);
+			this.mainMenu1.MenuItems.Add(this.menuItem_level);
 			this.mainMenu1.MenuItems.Add(this.menuItem_fill);
 			this.mainMenu1.MenuItems.Add(this.menuItem_highscore);
-			this.mainMenu1.MenuItems.Add(this.menuItem1);
+			this.mainMenu1.MenuItems.Add(this.menuItem_colors);
 			this.mainMenu1.MenuItems.Add(this.menuItem_about);
 			// 
 			// menuItem_game
@@ -690,19 +690,19 @@ namespace eTetris
 			this.menuItem_quit.Text = "Quit";
 			this.menuItem_quit.Click += new System.EventHandler(this.menuItem_quit_Click);
 			// 
-			// menuItem5
+			// menuItem_level
 			// 
-			this.menuItem5.MenuItems.Add(this.menuItem_1);
-			this.menuItem5.MenuItems.Add(this.menuItem_2);
-			this.menuItem5.MenuItems.Add(this.menuItem_3);
-			this.menuItem5.MenuItems.Add(this.menuItem_4);
-			this.menuItem5.MenuItems.Add(this.menuItem_5);
-			this.menuItem5.MenuItems.Add(this.menuItem_6);
-			this.menuItem5.MenuItems.Add(this.menuItem_7);
-			this.menuItem5.MenuItems.Add(this.menuItem_8);
-			this.menuItem5.MenuItems.Add(this.menuItem_9);
-			this.menuItem5.MenuItems.Add(this.menuItem_10);
-			this.menuItem5.Text = "Level";
+			this.menuItem_level.MenuItems.Add(this.menuItem_1);
+			this.menuItem_level.MenuItems.Add(this.menuItem_2);
+			this.menuItem_level.MenuItems.Add(this.menuItem_3);
+			this.menuItem_level.MenuItems.Add(this.menuItem_4);
+			this.menuItem_level.MenuItems.Add(this.menuItem_5);
+			this.menuItem_level.MenuItems.Add(this.menuItem_6);
+			this.menuItem_level.MenuItems.Add(this.menuItem_7);
+			this.menuItem_level.MenuItems.Add(this.menuItem_8);
+			this.menuItem_level.MenuItems.Add(this.menuItem_9);
+			this.menuItem_level.MenuItems.Add(this.menuItem_10);
+			this.menuItem_level.Text = "Level";
 			// 
 			// menuItem_1
 			// 
@@ -875,10 +875,10 @@ namespace eTetris
 			// 
 			this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
 			// 
-			// menuItem1
+			// menuItem_colors
 			// 
-			this.menuItem1.Text = "Colors";
-			this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
+			this.menuItem_colors.Text = "Colors";
+			this.menuItem_colors.Click += new System.EventHandler(this.menuItem_colors_Click);
 			// 
 			// pictureBox_nextbrick
 			// 

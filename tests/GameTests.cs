@@ -282,7 +282,7 @@ namespace eTetris
 				Get<TextBox>(f, "textBox_colorB1").Text = "30";
 				Click(f, "button_ok");
 			});
-			Click(game, "menuItem1");
+			Click(game, "menuItem_colors");
 			brick bar = Get<bricks>(game, "mBricks").GetBrick(0);
 			Assert.Equal(Color.FromArgb(10, 20, 30), bar.BrickColor);
 			Assert.Equal(Color.Navy, Get<bricks>(game, "mBricks").GetBrick(1).BrickColor);
