@@ -109,17 +109,17 @@ namespace eTetris
 			Bitmap actBack = new Bitmap(Width,Height);
 			// mActPath is joined directly to the file name, so it must be empty or end with a
 			// separator.
-			Bitmap notgGray = new Bitmap(mActPath + "splashScreenGray.bmp");
+			Bitmap grayImage = new Bitmap(mActPath + "splashScreenGray.bmp");
 			Graphics gr2 = Graphics.FromImage(actBack);
 			gr2.Clear(Color.Silver);
-			int wd = (Width - notgGray.Width) / 2;
+			int wd = (Width - grayImage.Width) / 2;
 			// Image x position. With Width 240 and a 200 px image, wd is 20 and bx runs from 240
 			// at fade 0 (off screen) to 130 at 50 and 20 at 100 (centred).
 			int bx = Size.Width - mFadeInOut * (Size.Width - wd) / 100;
-			gr2.DrawImage(notgGray, bx, 0);
+			gr2.DrawImage(grayImage, bx, 0);
 			e.Graphics.DrawImage(actBack,0,0);
 			gr2.Dispose();
-			notgGray.Dispose();
+			grayImage.Dispose();
 			actBack.Dispose();
 		}
 	
